@@ -74,6 +74,9 @@ namespace AutoFormatter
 		public static List<HtmlType> GetHtmlTypes(StringBuilder sb)
 		{
 			List<HtmlType> L=new List<HtmlType>();
+			L.Add(new Bold());
+			L.Add(new Italic());
+			L.Add(new Underline());
 			return L;
 		}
 	}
