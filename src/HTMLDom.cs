@@ -108,12 +108,12 @@ namespace AutoFormatter
 			foreach(HTMLAttribute a in GetAppendableAttributes())
 			{
 				if(a.Value==null || !a.Value.ShouldAppend) continue;
-				bool hasquotes=a.Value.NeedQuotes;
-				// The outermost level quotes with double quotes and nested levels with single
-				// quotes; every value nested below the top level ends with ';'.
+				bool hasquotes=a.Value.NeedQuotes && depth==0;
+				// Only the outermost level quotes its values, with double quotes; a nested level is
+				// CSS, written name:value;.
 				a.Value.depth=(hasquotes?depth+1:depth);
 				char c=depth==0?'\"':'\'';
-				sb.Append(' ').Append(a.Name).Append("=");
+				sb.Append(' ').Append(a.Name).Append(depth==0?"=":":");
 				if(hasquotes) sb.Append(c);
 				a.Value.Append(sb);
 				if(hasquotes) sb.Append(c);

@@ -22,8 +22,8 @@ namespace AutoFormatter.Tests {
 
         [Fact]
         public void TabsIndentALineAndSpaceTextWithinIt() {
-            Assert.Equal("<SPAN Style=\" Margin-Left=20pt;\"></SPAN>if (a &lt; b)<br>"
-                + "<SPAN Style=\" Margin-Left=40pt;\"></SPAN>x &nbsp;= &nbsp;1;&nbsp;&nbsp;&nbsp;&nbsp;// one<br>",
+            Assert.Equal("<SPAN Style=\" Margin-Left:20pt;\"></SPAN>if (a &lt; b)<br>"
+                + "<SPAN Style=\" Margin-Left:40pt;\"></SPAN>x &nbsp;= &nbsp;1;&nbsp;&nbsp;&nbsp;&nbsp;// one<br>",
                 Body("{\\rtf1\\ansi{\\fonttbl{\\f0 Courier New;}}\\tab if (a < b)\\par\\tab\\tab x  =  1;\\tab // one\\par}"));
         }
 
