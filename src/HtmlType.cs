@@ -54,7 +54,7 @@ namespace AutoFormatter
 				else return false;
 
 				// The same value repeated leaves the open tag as it is.
-				if(v!=value)
+				if(!IsOpen || v!=value)
 				{
 					Close(sb);
 					value=v;

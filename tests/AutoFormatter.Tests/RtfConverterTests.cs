@@ -14,10 +14,18 @@ namespace AutoFormatter.Tests {
 
         [Fact]
         public void ConvertsTheSampleDocument() {
-            Assert.Equal("Paste your <FONT Color=#0000ff>RTF</FONT> text here.<br><b>Bold </b><i>Italic <u></i>Underline<br>"
-                + "<FONT Color=#800080></u><SPAN style='font-family:Microsoft Sans Serif'>MS Sans Serif </FONT><FONT Color=#00ff00></SPAN>"
+            Assert.Equal("<SPAN style='font-family:Times New Roman'>Paste your <FONT Color=#0000ff>RTF</FONT> text here.<br><b>Bold </b>"
+                + "<i>Italic <u></i>Underline<br><FONT Color=#800080></u></SPAN><SPAN style='font-family:Microsoft Sans Serif'>MS Sans Serif </FONT><FONT Color=#00ff00></SPAN>"
                 + "<SPAN style='font-family:Comic Sans MS'>Comic<br></FONT><br></SPAN><SPAN style='font-family:Microsoft Sans Serif'></SPAN>",
                 Body(new AFSettings().LastRTF));
+        }
+
+        [Fact]
+        public void AKeywordOpensAClosedTagAndARepeatWritesNothing() {
+            Assert.Equal("<SPAN style='font-family:Consolas'>int x;<br></SPAN>",
+                Body("{\\rtf1\\ansi{\\fonttbl{\\f0 Consolas;}}\\f0 int x;\\par}"));
+            Assert.Equal("<SPAN style='font-family:B'><b>x y</b></SPAN>",
+                Body("{\\rtf1{\\fonttbl{\\f0 A;}{\\f1 B;}}\\f1\\b x \\f1\\b y}"));
         }
 
         [Fact]
