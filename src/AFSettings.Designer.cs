@@ -55,7 +55,7 @@ namespace AutoFormatter {
             }
         }
         public BlockMode AllowedStartAs {
-            get { return allowedmodes[AllowedStartAsIndex]; }
+            get { return allowedcount == 0 ? StartAs : allowedmodes[AllowedStartAsIndex]; }
             
         }
         public string AllowedStartAsString {

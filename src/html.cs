@@ -13,7 +13,7 @@ namespace AutoFormatter {
         /// </summary>
         public static string ColToHex(System.Drawing.Color c) {
             if (c.IsEmpty || c == System.Drawing.Color.Transparent)
-                return "Transparant";
+                return "transparent";
             return "#" + ColToInt(c).ToString("x").PadLeft(6, '0');
         }
         /// <summary>
@@ -33,7 +33,7 @@ namespace AutoFormatter {
             if (BorderStyle == BorderStyles.window_inset)
                 return "window-inset";
             if (BorderStyle == BorderStyles.none)
-                return "''";
+                return "none";
             return BorderStyle + "";
         }
     }
