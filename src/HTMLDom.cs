@@ -112,11 +112,10 @@ namespace AutoFormatter
 				// Only the outermost level quotes its values, with double quotes; a nested level is
 				// CSS, written name:value;.
 				a.Value.depth=(hasquotes?depth+1:depth);
-				char c=depth==0?'\"':'\'';
 				sb.Append(' ').Append(a.Name).Append(depth==0?"=":":");
-				if(hasquotes) sb.Append(c);
+				if(hasquotes) sb.Append('"');
 				a.Value.Append(sb);
-				if(hasquotes) sb.Append(c);
+				if(hasquotes) sb.Append('"');
 				if(depth > 0) sb.Append(';');
 			}
 
